@@ -30,8 +30,13 @@ namespace SilverlightASP.NetSessions.Tests
                     new Browser().Send("ASPNetPage.aspx", null, null);
                     return;
                 }
-                catch (WebException) when (attempt < 120)
+                catch (WebException)
                 {
+                    if (attempt == 120)
+                    {
+                        Dispose();
+                        throw;
+                    }
                     Thread.Sleep(500);
                 }
             }
