@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows;
 using SilverlightStandIn;
 using Xunit;
@@ -36,8 +39,8 @@ namespace SilverlightASP.NetSessions.Tests
             Assert.Equal("Successfully added.\nDone\nblue\nSession Key does not exist.\nblue\n", output);
         }
 
-        [Fact]
-        public void UnreachableServiceShowsTheError()
+        // A copy of the application whose service address names another port.
+        private static string CopyFor(int port)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
@@ -46,8 +49,39 @@ namespace SilverlightASP.NetSessions.Tests
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file), Path.Combine(folder, file));
             }
             string config = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ServiceReferences.ClientConfig"));
-            File.WriteAllText(Path.Combine(folder, "ServiceReferences.ClientConfig"), config.Replace(":5180/", ":1/"));
+            File.WriteAllText(Path.Combine(folder, "ServiceReferences.ClientConfig"), config.Replace(":5180/", ":" + port + "/"));
+            return folder;
+        }
+
+        [Fact]
+        public void UnreachableServiceShowsTheError()
+        {
+            string folder = CopyFor(1);
             Assert.StartsWith("Error: ", Run(folder, "add color blue\n"));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void FaultWithAnEmptyMessageShowsTheError()
+        {
+            byte[] fault = Encoding.UTF8.GetBytes("<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><s:Fault>"
+                + "<faultcode>s:Server</faultcode><faultstring></faultstring></s:Fault></s:Body></s:Envelope>");
+            HttpListener service = new HttpListener();
+            service.Prefixes.Add("http://127.0.0.1:5182/");
+            service.Start();
+            Task.Run(() =>
+            {
+                while (service.IsListening)
+                {
+                    HttpListenerResponse response = service.GetContext().Response;
+                    response.StatusCode = 500;
+                    response.ContentType = "text/xml; charset=utf-8";
+                    response.Close(fault, false);
+                }
+            });
+            string folder = CopyFor(5182);
+            Assert.Equal("Error: \nError: \n\n", Run(folder, "add color blue\nget color\n"));
+            service.Close();
             Directory.Delete(folder, true);
         }
 

@@ -34,8 +34,7 @@ namespace SilverlightASP.NetSessions
 
         private void client_SetSessionValueForKeyCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // An error whose message is empty falls through and is reported as success.
-            if (null != e.Error && !String.IsNullOrEmpty(e.Error.Message))
+            if (null != e.Error)
             {
                 lblAddToSessionStatus.Text = "Error: " + e.Error.Message;
             }
@@ -55,7 +54,7 @@ namespace SilverlightASP.NetSessions
         {
             // Error is checked before Result, because Result rethrows the stored error when the
             // call failed.
-            if (null != e.Error && !String.IsNullOrEmpty(e.Error.Message))
+            if (null != e.Error)
             {
                 lblGetFromSessionStatus.Text = "Error: " + e.Error.Message;
             }
